@@ -5,7 +5,6 @@ using System.Buffers;
 using System.ComponentModel;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using System.Text.Json.Serialization.Converters;
 using System.Text.Json.Serialization.Metadata;
 using Microsoft.AspNetCore.Components.Web;
 namespace MudBlazor
