@@ -498,8 +498,8 @@ namespace MauiApp1.Pages
             builder.AddAttribute(1, "Label", label);
             builder.AddAttribute(2, "Disabled", disabled);
             builder.AddAttribute(3, "Color", color);
-            builder.AddAttribute(4, "Checked", value);
-            builder.AddAttribute(5, "CheckedChanged", EventCallback.Factory.Create(this, setValue));
+            builder.AddAttribute(4, "Value", value);
+            builder.AddAttribute(5, "ValueChanged", EventCallback.Factory.Create(this, setValue));
             builder.CloseComponent();
             builder.CloseRegion();
         }
@@ -510,7 +510,7 @@ namespace MauiApp1.Pages
             builder.OpenComponent<MudCheckBox<bool>>(0);
             builder.AddAttribute(1, "Label", label);
             builder.AddAttribute(2, "ReadOnly", true);
-            builder.AddAttribute(3, "Checked", value);
+            builder.AddAttribute(3, "Value", value);
             builder.AddAttribute(4, "Color", color);
             builder.CloseComponent();
             builder.CloseRegion();

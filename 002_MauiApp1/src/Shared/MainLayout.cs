@@ -54,6 +54,8 @@ namespace MauiApp1.Shared
 
             builder.OpenComponent<MudSnackbarProvider>(6);
             builder.CloseComponent();
+            builder.OpenComponent<MudPopoverProvider>(17);
+            builder.CloseComponent();
             builder.AddMarkupContent(7, "\r\n\r\n");
 
             // Sequence numbers must stay fixed and unique per builder so the diff matches elements
