@@ -1072,7 +1072,7 @@ namespace MauiApp1.Pages
         static string GetTheRealFormat(string format)
         {
             format = format.Replace("%Y", "yyyy");
-            format = format.Replace("%m", "M");
+            format = format.Replace("%m", "MM");
             format = format.Replace("%b", "MMM");
             format = format.Replace("%B", "MMMM");
             format = format.Replace("%h", "MMM");
@@ -1083,8 +1083,8 @@ namespace MauiApp1.Pages
             // %j, %w and %u are filled with today's values at conversion time, so they stay fixed
             // in the stored format and don't advance by date.
             format = format.Replace("%j", DateTime.Now.DayOfYear.ToString());
-            format = format.Replace("%w", DateTime.Now.DayOfWeek.ToString());
-            format = format.Replace("%u", (DateTime.Now.DayOfWeek+1).ToString());
+            format = format.Replace("%w", ((int)DateTime.Now.DayOfWeek).ToString());
+            format = format.Replace("%u", ((int)DateTime.Now.DayOfWeek+1).ToString());
             format = format.Replace("%D", "MM/dd/yyyy");
             format = format.Replace("%F", "yyyy/MM/dd");
             format = format.Replace("%H", "HH");
