@@ -175,7 +175,7 @@ namespace MudBlazor
                     PropertyMetadataInitializer = _ => propInit(options),
                     ConstructorParameterMetadataInitializer = null,
                     NumberHandling = default,
-                    SerializeHandler = (writer, value) => serializeHandler(writer, value)
+                    SerializeHandler = serializeHandler
                 };
                 jsonTypeInfo = JsonMetadataServices.CreateObjectInfo<T>(options, objectInfo);
             }

@@ -129,7 +129,7 @@ public class ToolsTests : AppTest
         Click("Process");
         Assert.DoesNotContain("Time for an ad!", cut.Markup);
 
-        await Task.Delay(TimeSpan.FromSeconds(61));
+        await Task.Delay(TimeSpan.FromSeconds(62));
         Click("Process");
         Answer("Time for an ad!", "OK");
         cut.WaitForAssertion(() => Assert.Contains("[ad stand-in] interstitial ad shown", console.ToString()));
