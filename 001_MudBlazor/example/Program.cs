@@ -19,5 +19,8 @@ if (typeof(WebEventJsonContext).GetProperty(args[0])?.GetValue(context) is not J
 
 string json = args.Length > 1 ? args[1] : Console.In.ReadToEnd();
 object? value = JsonSerializer.Deserialize(json, typeInfo);
-Console.WriteLine(JsonSerializer.Serialize(value, typeInfo));
+// The context reads ChangeEventArgs.Value as a JsonElement but holds no contract to write one back,
+// so the writing options ask the context first and then the reflection resolver.
+var writing = new JsonSerializerOptions(context.Options) { TypeInfoResolver = JsonTypeInfoResolver.Combine(context, new DefaultJsonTypeInfoResolver()) };
+Console.WriteLine(JsonSerializer.Serialize(value, writing.GetTypeInfo(typeInfo.Type)));
 return 0;

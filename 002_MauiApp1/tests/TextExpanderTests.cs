@@ -43,6 +43,8 @@ public class TextExpanderTests : AppTest
         Answer("Success!", "OK");
         var saved = JsonSerializer.Deserialize<Dictionary<string, Match>>(File.ReadAllText(AppData("keywords.json")))!;
         Assert.Equal("On my way", saved[":omw"].Replace);
+        var omw = saved[":omw"].Vars.Single();
+        Assert.All(new[] { omw.Name, omw.Type, omw.Params.Format }, Assert.Null);
         var date = saved[":now"].Vars.Single();
         string today = $"{DateTime.Now.DayOfYear} {(int)DateTime.Now.DayOfWeek}";
         Assert.Equal(("now", "date", "yyyy-MM-dd d MMM MMMM MMM ddd dddd MM/dd/yyyy yyyy/MM/dd HH:mm:ss hh tt HH:mm HH:mm:ss hh:mm:ss tt " + today),

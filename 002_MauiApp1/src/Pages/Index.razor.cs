@@ -794,11 +794,9 @@ namespace MauiApp1.Pages
                         currentParam.Format = GetTheRealFormat(currentParam.Format);
                     }
 
-                    // The same currentVar and currentParam instances are attached to every match
-                    // added from this form. Later edits to the form fields therefore reach matches
-                    // added earlier.
-                    currentVar.Params = currentParam; 
-                    toAdd.Vars.Add(currentVar);
+                    // The match gets its own copy of the form's var and params as they are now, so
+                    // later edits to the form fields don't reach matches added earlier.
+                    toAdd.Vars.Add(new Models.Var { Name = currentVar.Name, Type = currentVar.Type, Params = new Models.Params { Format = currentParam.Format, Echo = currentParam.Echo, Offset = currentParam.Offset } });
 
                     // Overwrites any entry with the same trigger. Nothing is written to disk until
                     // the user saves.
