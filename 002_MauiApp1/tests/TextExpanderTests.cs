@@ -47,7 +47,7 @@ public class TextExpanderTests : AppTest
         Assert.All(new[] { omw.Name, omw.Type, omw.Params.Format }, Assert.Null);
         var date = saved[":now"].Vars.Single();
         string today = $"{DateTime.Now.DayOfYear} {(int)DateTime.Now.DayOfWeek}";
-        Assert.Equal(("now", "date", "yyyy-MM-dd d MMM MMMM MMM ddd dddd MM/dd/yyyy yyyy/MM/dd HH:mm:ss hh tt HH:mm HH:mm:ss hh:mm:ss tt " + today),
+        Assert.Equal(("now", "date", "yyyy-MM-dd d MMM MMMM MMM ddd dddd MM/dd/yyyy yyyy-MM-dd HH:mm:ss hh tt HH:mm HH:mm:ss hh:mm:ss tt " + today),
             (date.Name, date.Type, date.Params.Format));
     }
 

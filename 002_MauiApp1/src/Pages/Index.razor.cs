@@ -1084,7 +1084,7 @@ namespace MauiApp1.Pages
             format = format.Replace("%w", ((int)DateTime.Now.DayOfWeek).ToString());
             format = format.Replace("%u", ((int)DateTime.Now.DayOfWeek+1).ToString());
             format = format.Replace("%D", "MM/dd/yyyy");
-            format = format.Replace("%F", "yyyy/MM/dd");
+            format = format.Replace("%F", "yyyy-MM-dd");
             format = format.Replace("%H", "HH");
             format = format.Replace("%I", "hh");
             format = format.Replace("%p", "tt");
